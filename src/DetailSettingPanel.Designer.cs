@@ -102,6 +102,7 @@ namespace Jp.Valdafen.ImgCollector
             // nudCollectionDelay
             // 
             this.nudCollectionDelay.Location = new System.Drawing.Point(68, 58);
+            this.nudCollectionDelay.DataBindings.Add(new System.Windows.Forms.Binding("Value", Jp.Valdafen.ImgCollector.Properties.Settings.Default, "CollectionDelay", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nudCollectionDelay.Name = "nudCollectionDelay";
             this.nudCollectionDelay.Size = new System.Drawing.Size(55, 19);
             this.nudCollectionDelay.TabIndex = 12;
@@ -135,6 +136,7 @@ namespace Jp.Valdafen.ImgCollector
             0,
             0,
             0});
+            this.nudTimeout.DataBindings.Add(new System.Windows.Forms.Binding("Value", Jp.Valdafen.ImgCollector.Properties.Settings.Default, "Timeout", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nudTimeout.Name = "nudTimeout";
             this.nudTimeout.Size = new System.Drawing.Size(68, 19);
             this.nudTimeout.TabIndex = 10;
@@ -159,6 +161,7 @@ namespace Jp.Valdafen.ImgCollector
             // 
             this.chkSkipDuplicativeUrl.AutoSize = true;
             this.chkSkipDuplicativeUrl.Location = new System.Drawing.Point(132, 134);
+            this.chkSkipDuplicativeUrl.DataBindings.Add(new System.Windows.Forms.Binding("Checked", Jp.Valdafen.ImgCollector.Properties.Settings.Default, "SkipDuplicativeUrl", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.chkSkipDuplicativeUrl.Name = "chkSkipDuplicativeUrl";
             this.chkSkipDuplicativeUrl.Size = new System.Drawing.Size(184, 16);
             this.chkSkipDuplicativeUrl.TabIndex = 17;
@@ -186,6 +189,7 @@ namespace Jp.Valdafen.ImgCollector
             0,
             0,
             0});
+            this.nudPort.DataBindings.Add(new System.Windows.Forms.Binding("Value", Jp.Valdafen.ImgCollector.Properties.Settings.Default, "Port", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nudPort.Name = "nudPort";
             this.nudPort.Size = new System.Drawing.Size(68, 19);
             this.nudPort.TabIndex = 8;
@@ -223,6 +227,7 @@ namespace Jp.Valdafen.ImgCollector
             // txtUserAgent
             // 
             this.txtUserAgent.Location = new System.Drawing.Point(226, 32);
+            this.txtUserAgent.DataBindings.Add(new System.Windows.Forms.Binding("Text", Jp.Valdafen.ImgCollector.Properties.Settings.Default, "UserAgent", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtUserAgent.Name = "txtUserAgent";
             this.txtUserAgent.Size = new System.Drawing.Size(362, 20);
             this.txtUserAgent.TabIndex = 10;
@@ -269,6 +274,7 @@ namespace Jp.Valdafen.ImgCollector
             0,
             0,
             0});
+            this.nudConnectCount.DataBindings.Add(new System.Windows.Forms.Binding("Value", Jp.Valdafen.ImgCollector.Properties.Settings.Default, "ConnectionsCount", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nudConnectCount.Name = "nudConnectCount";
             this.nudConnectCount.Size = new System.Drawing.Size(50, 19);
             this.nudConnectCount.TabIndex = 10;
@@ -304,6 +310,7 @@ namespace Jp.Valdafen.ImgCollector
             // txtExcludeUrl
             // 
             this.txtExcludeUrl.Location = new System.Drawing.Point(313, 85);
+            this.txtExcludeUrl.DataBindings.Add(new System.Windows.Forms.Binding("Text", Jp.Valdafen.ImgCollector.Properties.Settings.Default, "ExcludeFileFilter", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtExcludeUrl.Name = "txtExcludeUrl";
             this.txtExcludeUrl.Size = new System.Drawing.Size(694, 19);
             this.txtExcludeUrl.TabIndex = 14;
@@ -432,6 +439,7 @@ namespace Jp.Valdafen.ImgCollector
             // 
             this.txtExt.Location = new System.Drawing.Point(8, 101);
             this.txtExt.MaxLength = 64;
+            this.txtExt.DataBindings.Add(new System.Windows.Forms.Binding("Text", Jp.Valdafen.ImgCollector.Properties.Settings.Default, "Extensions", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtExt.Name = "txtExt";
             this.txtExt.Size = new System.Drawing.Size(201, 19);
             this.txtExt.TabIndex = 5;

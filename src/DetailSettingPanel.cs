@@ -11,6 +11,7 @@ namespace Jp.Valdafen.ImgCollector
         public DetailSettingPanel()
         {
             InitializeComponent();
+            this.chkPort.Checked = !Settings.Default.UseDefaultPort;
         }
 
         public bool ShowToolTip
@@ -230,6 +231,7 @@ namespace Jp.Valdafen.ImgCollector
         private void chkPort_CheckedChanged(object sender, EventArgs e)
         {
             this.nudPort.Enabled = this.chkPort.Checked;
+            Settings.Default.UseDefaultPort = !this.chkPort.Checked;
         }
 
         private void btnResetExcludeUrl_Click(object sender, EventArgs e)

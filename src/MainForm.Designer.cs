@@ -786,10 +786,10 @@ namespace Jp.Valdafen.ImgCollector
             // 
             this.tsmiAutoUpdateCheck.Checked = global::Jp.Valdafen.ImgCollector.Properties.Settings.Default.AutoUpdateCheck;
             this.tsmiAutoUpdateCheck.CheckOnClick = true;
-            this.tsmiAutoUpdateCheck.CheckState = System.Windows.Forms.CheckState.Checked;
             this.tsmiAutoUpdateCheck.Name = "tsmiAutoUpdateCheck";
             this.tsmiAutoUpdateCheck.Size = new System.Drawing.Size(280, 22);
             this.tsmiAutoUpdateCheck.Text = "プログラムの更新を自動的に確認する";
+            this.tsmiAutoUpdateCheck.CheckedChanged += new System.EventHandler(this.tsmiAutoUpdateCheck_CheckedChanged);
             // 
             // 履歴HToolStripMenuItem
             // 
@@ -838,7 +838,6 @@ namespace Jp.Valdafen.ImgCollector
             // 
             this.tsmiSaveParentDestPath.Checked = global::Jp.Valdafen.ImgCollector.Properties.Settings.Default.SaveParentDestPathToHistory;
             this.tsmiSaveParentDestPath.CheckOnClick = true;
-            this.tsmiSaveParentDestPath.CheckState = System.Windows.Forms.CheckState.Checked;
             this.tsmiSaveParentDestPath.Name = "tsmiSaveParentDestPath";
             this.tsmiSaveParentDestPath.Padding = new System.Windows.Forms.Padding(42, 1, 0, 1);
             this.tsmiSaveParentDestPath.Size = new System.Drawing.Size(262, 22);

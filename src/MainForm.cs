@@ -1460,8 +1460,9 @@ namespace Jp.Valdafen.ImgCollector
             i = -1;
             // The first segment must be an existing drive such as "c:". It is rewritten to "C:\"
             // to match the form of GetLogicalDrives entries. UNC paths have an empty first segment
-            // and are rejected.
-            if (fss[0].Length != 2 || (fss[0] = (fss[0].ToUpper() + "\\"))[1] != System.IO.Path.VolumeSeparatorChar || Array.Exists(Environment.GetLogicalDrives(), d => d == fss[0]) == false)
+            // and are rejected. A system without drives, whose volume separator is the directory
+            // separator, has nothing to check here.
+            if (System.IO.Path.VolumeSeparatorChar != System.IO.Path.DirectorySeparatorChar && (fss[0].Length != 2 || (fss[0] = (fss[0].ToUpper() + "\\"))[1] != System.IO.Path.VolumeSeparatorChar || Array.Exists(Environment.GetLogicalDrives(), d => d == fss[0]) == false))
             {
                 this.Alert(string.Format("ドライブ名が正しくないか存在しません。{0}  {1}:", Environment.NewLine, fss[0][0]));
                 e.Cancel = true;
@@ -1587,7 +1588,7 @@ namespace Jp.Valdafen.ImgCollector
             // second click and start a second toggle.
             this.tsmiShowExtMenu.Click -= this.tsmiShowExtMenu_Click;
 
-            if (this.DetailSettingPanel.Visible)
+            if (this.DetailSettingPanel != null && this.DetailSettingPanel.Visible)
             {
                 this.CollapseOptionMenu();
             }
@@ -1863,6 +1864,11 @@ namespace Jp.Valdafen.ImgCollector
         private void tsmiSaveParentDestPath_CheckedChanged(object sender, EventArgs e)
         {
             Settings.Default.SaveParentDestPathToHistory = this.tsmiSaveParentDestPath.Checked;
+        }
+
+        private void tsmiAutoUpdateCheck_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.AutoUpdateCheck = this.tsmiAutoUpdateCheck.Checked;
         }
         #endregion
 

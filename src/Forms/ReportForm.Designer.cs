@@ -34,6 +34,7 @@ namespace Jp.Valdafen.ImgCollector.Forms
             // 
             resources.ApplyResources(this.listView1, "listView1");
             this.tableLayoutPanel1.SetColumnSpan(this.listView1, 2);
+            this.listView1.LargeImageList = this.ImageList;
             this.listView1.Name = "listView1";
             this.listView1.UseCompatibleStateImageBehavior = false;
             this.listView1.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
@@ -57,7 +58,6 @@ namespace Jp.Valdafen.ImgCollector.Forms
             // 
             // buttonContinue
             // 
-            this.buttonContinue.DialogResult = System.Windows.Forms.DialogResult.OK;
             resources.ApplyResources(this.buttonContinue, "buttonContinue");
             this.buttonContinue.Name = "buttonContinue";
             this.buttonContinue.UseVisualStyleBackColor = true;
