@@ -1346,8 +1346,9 @@ namespace Jp.Valdafen.ImgCollector
             {
                 // If the help address cannot be opened, readme.txt is tried instead, looked up in
                 // the current directory the constructor set to Documents. Errors from that attempt
-                // are ignored.
-                System.Diagnostics.Process.Start(homepageUrl);
+                // are ignored. The address goes through Explorer, which opens it in the browser:
+                // Mono opens no address handed to Process.Start alone.
+                System.Diagnostics.Process.Start("explorer.exe", homepageUrl);
             }
             catch
             {

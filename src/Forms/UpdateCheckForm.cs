@@ -50,7 +50,8 @@ namespace Jp.Valdafen.ImgCollector.Forms
 
         private void lnkUrl_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start(this.Url);
+            // Explorer opens the page in the browser, as MainForm does with the help page.
+            Process.Start("explorer.exe", this.Url);
         }
     }
 }
