@@ -1749,15 +1749,14 @@ namespace Jp.Valdafen.ImgCollector
                 newPath = (info.Parent ?? info).FullName + System.IO.Path.DirectorySeparatorChar;
             }
 
+            // 削除で入力値が消えるので、退避して戻す。
+            String t = this.txtDestPath.Text;
             // FindStringExact ignores case, so entries that differ only in case count as the same.
             int indexOfCurrentItem = this.txtDestPath.FindStringExact(newPath);
             this.txtDestPath.BeginUpdate();
 
             if (indexOfCurrentItem >= 0)
             {
-                // 削除で入力値が消えるので、退避して戻す。
-                String t = this.txtDestPath.Text;
-
                 // Removing the entry clears Text, so the text is saved and restored; the path is
                 // then reinserted at the top.
                 this.txtDestPath.Items.RemoveAt(indexOfCurrentItem);
@@ -1777,6 +1776,7 @@ namespace Jp.Valdafen.ImgCollector
 
             this.txtDestPath.DataSource = null;
             this.txtDestPath.SelectedIndex = -1;
+            this.txtDestPath.Text = t;
             this.txtDestPath.Items.Insert(0, newPath);
             this.txtDestPath.EndUpdate();
         }

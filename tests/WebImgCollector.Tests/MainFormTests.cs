@@ -87,6 +87,24 @@ namespace Jp.Valdafen.ImgCollector.Tests
         }
 
         [Fact]
+        public void PickedHistoryEntryStaysInTheBoxWhenItsParentIsStored()
+        {
+            string picked = Path.Combine(folder, "picked");
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                FormTests.Field<ToolStripMenuItem>(form, "tsmiSaveParentDestPath").Checked = true;
+                ComboBox box = FormTests.Field<ComboBox>(form, "txtDestPath");
+                box.Items.Insert(0, picked);
+                box.SelectedIndex = 0;
+                Call(form, "AddDestPath", box.Text);
+
+                Assert.Equal(picked, box.Text);
+                Assert.Equal(folder + Path.DirectorySeparatorChar, box.Items[0]);
+            }
+        }
+
+        [Fact]
         public void UpdateMenuCheckIsWrittenToTheSetting()
         {
             using (MainForm form = new MainForm())
