@@ -1757,12 +1757,9 @@ namespace Jp.Valdafen.ImgCollector
 
             if (indexOfCurrentItem >= 0)
             {
-                // Removing the entry clears Text, so the text is saved and restored; the path is
-                // then reinserted at the top.
+                // Removing the entry clears Text, which is restored after the selection reset below;
+                // the path is then reinserted at the top.
                 this.txtDestPath.Items.RemoveAt(indexOfCurrentItem);
-
-                this.txtDestPath.Text = t;
-
             }
             else
             {
