@@ -41,13 +41,13 @@ namespace Jp.Valdafen.ImgCollector.Forms
 
             for (int idx = 0; idx < infos.Length; idx++)
             {
-                Image image = Image.FromFile(infos[idx].ThumnailPath);
-                
-                // Each image's key is its index as text, and the list item points at the image
-                // just added.
-                this.ImageList.Images.Add(this.ImageList.Images.Count.ToString(), image);
-                this.listView1.Items.Add(infos[idx].FileName, this.ImageList.Images.Count - 1);
-                                               
+                using (Image image = Image.FromFile(infos[idx].ThumnailPath))
+                {
+                    // Each image's key is its index as text, and the list item points at the image
+                    // just added. The list keeps a copy, so the file is released here.
+                    this.ImageList.Images.Add(this.ImageList.Images.Count.ToString(), new Bitmap(image));
+                    this.listView1.Items.Add(infos[idx].FileName, this.ImageList.Images.Count - 1);
+                }
             }
             // ImageList allows 1 to 256 pixels per side, so MaximumThumnailSize must stay within
             // that range.
@@ -113,19 +113,19 @@ namespace Jp.Valdafen.ImgCollector.Forms
             int tmpTop = form.Top;
             int tmpLeft = form.Left;
 
-            if (area.Height < this.Bottom)
+            if (area.Bottom < this.Bottom)
             {
-                tmpTop = area.Height - this.Height;
+                tmpTop = area.Bottom - this.Height;
             }
 
-            if (area.Width < this.Right)
+            if (area.Right < this.Right)
             {
-                tmpLeft = area.Width - this.Width;
+                tmpLeft = area.Right - this.Width;
             }
 
-            if (tmpTop != form.Top || tmpLeft != form.Left || form.Top < 0 || form.Left < 0)
+            if (tmpTop != form.Top || tmpLeft != form.Left || form.Top < area.Top || form.Left < area.Left)
             {
-                form.Location = new Point(Math.Max(0, tmpLeft), Math.Max(0, tmpTop));
+                form.Location = new Point(Math.Max(area.Left, tmpLeft), Math.Max(area.Top, tmpTop));
             }
 
         }

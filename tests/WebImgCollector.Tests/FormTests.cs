@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
@@ -46,6 +47,37 @@ namespace Jp.Valdafen.ImgCollector.Tests
                 Assert.Equal(string.Format("所要時間 {0} 時間 {1} 分 {2} 秒", 1, 2, 3), Field<ToolStripStatusLabel>(form, "toolStripStatusTimeLabel").Text);
             }
             Array.ForEach(images, i => i.Dispose());
+        }
+
+        [Fact]
+        public void ReportMovedOntoASecondMonitorStaysThereAndIsKeptInsideIt()
+        {
+            // Mono keeps its monitors in Screen.all_screens; a second one is put to the right of
+            // the display that xvfb-run gives.
+            FieldInfo screens = typeof(Screen).GetField("all_screens", BindingFlags.Static | BindingFlags.NonPublic);
+            Screen[] saved = (Screen[])screens.GetValue(null);
+            Rectangle second = new Rectangle(saved[0].Bounds.Right, 0, 1024, 768);
+            screens.SetValue(null, new[] { saved[0], (Screen)Activator.CreateInstance(typeof(Screen), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { false, "second", second, second }, null) });
+            WebImageInfo[] images = Images("001.png");
+            try
+            {
+                using (ReportForm form = new ReportForm(images, Path.GetTempPath(), TimeSpan.Zero))
+                {
+                    MethodInfo resizeEnd = typeof(Form).GetMethod("OnResizeEnd", BindingFlags.Instance | BindingFlags.NonPublic);
+                    form.Location = new Point(second.Left + 100, 50);
+                    resizeEnd.Invoke(form, new object[] { EventArgs.Empty });
+                    Assert.Equal(new Point(second.Left + 100, 50), form.Location);
+
+                    form.Location = new Point(second.Right - 100, second.Bottom - 100);
+                    resizeEnd.Invoke(form, new object[] { EventArgs.Empty });
+                    Assert.Equal(new Point(second.Right - form.Width, second.Bottom - form.Height), form.Location);
+                }
+            }
+            finally
+            {
+                screens.SetValue(null, saved);
+                Array.ForEach(images, i => i.Dispose());
+            }
         }
 
         [Fact]
