@@ -105,10 +105,12 @@ namespace Jp.Valdafen.ImgCollector.Tests
         }
 
         [Fact]
-        public void UpdateMenuCheckIsWrittenToTheSetting()
+        public void MenuChecksShowTheirSettingsAndUpdateCheckIsWritten()
         {
+            Settings.Default.SaveParentDestPathToHistory = false;
             using (MainForm form = new MainForm())
             {
+                Assert.False(FormTests.Field<ToolStripMenuItem>(form, "tsmiSaveParentDestPath").Checked);
                 ToolStripMenuItem item = FormTests.Field<ToolStripMenuItem>(form, "tsmiAutoUpdateCheck");
                 Assert.False(item.Checked);
                 item.PerformClick();
