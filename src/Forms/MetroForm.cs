@@ -255,6 +255,10 @@ namespace Jp.Valdafen.ImgCollector.Forms
 			e.Graphics.DrawLine(pen2, p1.X+3, p1.Y+1, p2.X-3, p2.Y+1);
 			e.Graphics.DrawArc(pen2, p1.X+1, p1.Y, 6, 6, 180, 90);
 			e.Graphics.DrawArc(pen2, p2.X-6-1, p2.Y, 6, 6, 270, 90);
+
+			pen.Dispose();
+			pen2.Dispose();
+			brush.Dispose();
 		}
 
 		void btnInputUrl_EnabledChanged(object sender, EventArgs e)
