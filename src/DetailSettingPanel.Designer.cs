@@ -171,7 +171,7 @@ namespace Jp.Valdafen.ImgCollector
             // 
             // nudPort
             // 
-            this.nudPort.DecimalPlaces = 2;
+            this.nudPort.DecimalPlaces = 0;
             this.nudPort.Enabled = false;
             this.nudPort.Increment = new decimal(new int[] {
             10,
@@ -180,7 +180,7 @@ namespace Jp.Valdafen.ImgCollector
             0});
             this.nudPort.Location = new System.Drawing.Point(98, 7);
             this.nudPort.Maximum = new decimal(new int[] {
-            65536,
+            65535,
             0,
             0,
             0});

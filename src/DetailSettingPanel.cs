@@ -65,8 +65,7 @@ namespace Jp.Valdafen.ImgCollector
         {
             get
             {
-                // Returns 0 when the port box is unchecked. nudPort shows two decimal places, and
-                // the cast truncates them.
+                // Returns 0 when the port box is unchecked.
                 if (this.chkPort.Checked)
                 {
                     return (Int32)this.nudPort.Value;
@@ -76,7 +75,7 @@ namespace Jp.Valdafen.ImgCollector
             set
             {
                 // 80 and 0 both leave the box unchecked and nudPort unchanged. Any other value
-                // must lie within nudPort's range of 1 to 65536, or NumericUpDown throws.
+                // must lie within nudPort's range of 1 to 65535, or NumericUpDown throws.
                 if (value == 80 || value == 0)
                 {
                     this.chkPort.Checked = false;
