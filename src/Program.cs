@@ -127,7 +127,7 @@ namespace Jp.Valdafen.ImgCollector
                 Console.CancelKeyPress += new ConsoleCancelEventHandler(Console_CancelKeyPress);
                 Console.SetOut(writer);
                 //オプションの解析
-                for (; !invalid && (index < args.Length) && args[index].StartsWith("/") && (args[index].Length == 2) && char.IsLetter(args[index], 1); index++)
+                for (; !invalid && (index < args.Length) && args[index].StartsWith("/") && (args[index].Length == 2) && (char.IsLetter(args[index], 1) || args[index][1] == '?'); index++)
                 {
                     bool accepted = false;
                     switch (char.ToLower(args[index][1]))
