@@ -542,6 +542,13 @@ namespace Jp.Valdafen.ImgCollector
                     msg.Append(ex.Message);
 
                     MessageManager.Alert(this, msg.ToString());
+
+                    // The run does not start, so what was started for it above is stopped again.
+                    this.tmrCopyProgress.Stop();
+                    this.cancelButton.Visible = false;
+                    TaskbarManager.Instance.SetProgressState(TaskbarProgressBarState.NoProgress);
+                    this.WebImgCollector.Dispose();
+                    this.WebImgCollector = null;
                     return;
                 }
 
