@@ -69,9 +69,7 @@ namespace Jp.Valdafen.ImgCollector
             {
                 Settings.Default.Upgrade();
             }
-            // Always false, so only an empty argument list starts the UI.
-            bool startProc = false;
-            if ((args.Length == 0) || startProc)
+            if (args.Length == 0)
             {
                 #region アプリケーション起動
 
@@ -82,7 +80,7 @@ namespace Jp.Valdafen.ImgCollector
                 try
                 {
                     // メイン フォームを作成して起動
-                    Form mainForm = Settings.Default.MetroStyle ? (Form)new MetroForm() : new MainForm();
+                    Form mainForm = Settings.Default.MetroStyle ? new MetroForm() : new MainForm();
                     Application.Run(mainForm);
                 }
                 catch (Exception ex)
