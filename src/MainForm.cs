@@ -155,8 +155,7 @@ namespace Jp.Valdafen.ImgCollector
                 Settings.Default.PrevVersion = this.ProductVersion;
                 Settings.Default.IsUpgraded = true;
 
-                string message = Resources.MSG_SHOW_HOMEPAGE;
-                if (this.Confirm(String.Format(message, Application.ProductVersion)))
+                if (this.Confirm(String.Format(Resources.MSG_SHOW_HOMEPAGE, Application.ProductVersion)))
                 {
                     this.ShowHelpPage();
                 }
@@ -236,11 +235,6 @@ namespace Jp.Valdafen.ImgCollector
             if (this.DesignMode)
             {
                 return;
-            }
-
-            if (!e.Handled)
-            {
-                Keys keyData = e.KeyData;
             }
         }
 
@@ -482,10 +476,8 @@ namespace Jp.Valdafen.ImgCollector
             {
                 return;
             }
-            string message = Resources.MSG_CONFIRM_COLLECT_IMAGE;
-            bool result = this.Confirm(message);
 
-            if (result)
+            if (this.Confirm(Resources.MSG_CONFIRM_COLLECT_IMAGE))
             {
                 // Remembered answers from the overwrite and extension dialogs apply to one run
                 // only.
@@ -871,8 +863,7 @@ namespace Jp.Valdafen.ImgCollector
                 return;
             }
 
-            string message = Resources.MSG_ERROR_ON_COLLECT_IMAGE;
-            ShowError(message, ex.Message);
+            ShowError(Resources.MSG_ERROR_ON_COLLECT_IMAGE, ex.Message);
         }
 
 
@@ -1225,9 +1216,7 @@ namespace Jp.Valdafen.ImgCollector
             using (FileNameFormatForm form = new FileNameFormatForm())
             {
                 form.StartPosition = FormStartPosition.CenterParent;
-                DialogResult dialogResult = form.ShowDialog();
-
-                if (dialogResult == DialogResult.OK)
+                if (form.ShowDialog() == DialogResult.OK)
                 {
                     this.lnkEditFormat.Text = String.Join(FileNameSepalator, form.Previews);
 
@@ -1295,8 +1284,6 @@ namespace Jp.Valdafen.ImgCollector
 
         protected void ResizeForm(Size newSize)
         {
-            Size size = this.Size;
-
             // Steps one pixel per side every 50 ms, with DoEvents so the form repaints. Other
             // queued events can also run during the loop.
             int sub_width = (newSize.Width >= this.Width) ? 1 : -1;
@@ -1615,9 +1602,7 @@ namespace Jp.Valdafen.ImgCollector
 
         private void tsmiHomePage_Click(object sender, EventArgs e)
         {
-            string message = Resources.MSG_ASK_CONNECT_NETWORK;
-
-            if (this.Confirm(message))
+            if (this.Confirm(Resources.MSG_ASK_CONNECT_NETWORK))
             {
                 this.ShowHelpPage();
             }
