@@ -187,11 +187,11 @@ namespace Jp.Valdafen.ImgCollector
             #region ファイル名の書式のプレビュー（リンクラベル）の作成
             Int32 numberFrom = (Int32)Settings.Default.InitialFileNumber;
             string prefix = Settings.Default.UseTextToFileName ? Settings.Default.FileNamePrefix : null;
-            string sufffix = Settings.Default.UseTextToFileName ? Settings.Default.FileNameSuffix : null;
+            string suffix = Settings.Default.UseTextToFileName ? Settings.Default.FileNameSuffix : null;
 
             // Prefix and suffix are null when text in file names is off, matching what
             // InitializeWebImageCollector passes to the collector.
-            FileNameMaker maker = new FileNameMaker((int)Settings.Default.FileNumberDigit, prefix, sufffix);
+            FileNameMaker maker = new FileNameMaker((int)Settings.Default.FileNumberDigit, prefix, suffix);
 
             // Previews the names for the first three numbers, joined with FileNameSepalator; the
             // extension comes from the placeholder "filename.jpg".
@@ -431,11 +431,11 @@ namespace Jp.Valdafen.ImgCollector
             this.WebImgCollector.Port = Settings.Default.UseDefaultPort ? 0 : Settings.Default.Port;
             this.WebImgCollector.Timeout = Settings.Default.Timeout;
             string prefix = Settings.Default.UseTextToFileName ? Settings.Default.FileNamePrefix : null;
-            string sufffix = Settings.Default.UseTextToFileName ? Settings.Default.FileNameSuffix : null;
+            string suffix = Settings.Default.UseTextToFileName ? Settings.Default.FileNameSuffix : null;
 
             this.WebImgCollector.FileNumberDigit = (byte)Settings.Default.FileNumberDigit;
             this.WebImgCollector.FileNamePreffix = prefix;
-            this.WebImgCollector.FileNameSuffix = sufffix;
+            this.WebImgCollector.FileNameSuffix = suffix;
             this.WebImgCollector.InitialFileNumber = (int)(Settings.Default.InitialFileNumber);
             // Patterns are trimmed, so settings holding only spaces become empty patterns.
             this.WebImgCollector.ExcludeWordFilter.Pattern = Settings.Default.ExcludeFileFilter.Trim();
@@ -494,7 +494,7 @@ namespace Jp.Valdafen.ImgCollector
 
                 Thread thread = new Thread(new ParameterizedThreadStart(this.CollectWebImage));
 
-                string[] sps = this.SplitUrl();
+                string[] entries = this.SplitUrl();
 
                 List<string> param = new List<string>();
                 // Each entry may expand into several URLs. param[0] is the destination folder and
@@ -505,11 +505,11 @@ namespace Jp.Valdafen.ImgCollector
 
                 // 収集対象URL
                 int idx = 0;
-                // idx counts the entries already decoded, so on failure sps[idx] is the entry that
+                // idx counts the entries already decoded, so on failure entries[idx] is the entry that
                 // threw.
                 try
                 {
-                    Array.ForEach(sps, (url) =>
+                    Array.ForEach(entries, (url) =>
                     {
                         param.AddRange(ptn.Decode(url));
                         idx++;
@@ -523,10 +523,10 @@ namespace Jp.Valdafen.ImgCollector
                     // when the position lies past the end, and Math.Max stops a negative position
                     // from indexing before the start.
                     msg.AppendFormat(Resources.MSG_INVALID_URL_PATTERNCHAR,
-                        sps[idx],
+                        entries[idx],
                         ex.CharPosition + 1,
                         //エラー位置がURLの文字数を超えた場合は、文字を表示しない
-                        ex.CharPosition < sps[idx].Length ? sps[idx][Math.Max(ex.CharPosition, 0)].ToString() : "");
+                        ex.CharPosition < entries[idx].Length ? entries[idx][Math.Max(ex.CharPosition, 0)].ToString() : "");
 
                     msg.AppendLine();
                     msg.AppendLine();
@@ -671,12 +671,12 @@ namespace Jp.Valdafen.ImgCollector
 
                 // A remembered Retry, Cancel or Ignore is reused without asking. None and OK
                 // always bring up the dialog, since OK carries a path chosen for one file.
-                DialogResult reselut = invalidExtention ? lastCommandOnInvalidExtention : lastCommandOnFileNameDuplicated;
+                DialogResult result = invalidExtention ? lastCommandOnInvalidExtention : lastCommandOnFileNameDuplicated;
                 string newDestPath = null;
 
                 #region 記憶された指示がないときにダイアログ
                 // 記憶された指示がないとき、ダイアログを表示する。
-                if (reselut == DialogResult.None || reselut == DialogResult.OK)
+                if (result == DialogResult.None || result == DialogResult.OK)
                 {
                     ConfirmOverwriteForm dialog;
                     // The overwrite dialog uses its warning colour when the last duplicate answer
@@ -703,7 +703,7 @@ namespace Jp.Valdafen.ImgCollector
                             Thread.Sleep(1000);
                         }
 
-                        reselut = (DialogResult)this.EndInvoke(ar);
+                        result = (DialogResult)this.EndInvoke(ar);
 
                         newDestPath = dialog.NewDestPath;
 
@@ -713,11 +713,11 @@ namespace Jp.Valdafen.ImgCollector
                         {
                             if (invalidExtention)
                             {
-                                this.lastCommandOnInvalidExtention = reselut;
+                                this.lastCommandOnInvalidExtention = result;
                             }
                             else
                             {
-                                this.lastCommandOnFileNameDuplicated = reselut;
+                                this.lastCommandOnFileNameDuplicated = result;
                             }
                         }
 
@@ -727,7 +727,7 @@ namespace Jp.Valdafen.ImgCollector
 
                 String newFileName;
 
-                switch (reselut)
+                switch (result)
                 {
                     // On a wrong extension, Retry keeps the base name and swaps the extension:
                     // "photo.png" with ".jpg" becomes "photo.jpg". On a duplicate, Retry raises
@@ -1118,7 +1118,7 @@ namespace Jp.Valdafen.ImgCollector
         {
             // Checks the saved setting, not the text in the detail panel. The panel is opened only
             // if it has never been created.
-            bool insert = false;
+            bool result = false;
             // 拡張子が空
             if (Settings.Default.Extensions.Length == 0)
             {
@@ -1131,9 +1131,9 @@ namespace Jp.Valdafen.ImgCollector
             }
             else
             {
-                insert = true;
+                result = true;
             }
-            return insert;
+            return result;
         }
 
         private bool ValidateDestPath(String dest)
@@ -1445,21 +1445,21 @@ namespace Jp.Valdafen.ImgCollector
             char[] directoryErrors = System.IO.Path.GetInvalidPathChars();
             char[] invalidFileChars = System.IO.Path.GetInvalidFileNameChars();
             String path = System.IO.Path.GetDirectoryName(this.txtDestPath.Text);
-            String[] fss;
+            String[] segments;
             int i;
             int idx;
 
             // ディレクトリ文字の使い方チェック
-            fss = this.txtDestPath.Text.Split(new char[] { System.IO.Path.AltDirectorySeparatorChar, System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.None);
+            segments = this.txtDestPath.Text.Split(new char[] { System.IO.Path.AltDirectorySeparatorChar, System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.None);
             idx = -1;
             i = -1;
             // The first segment must be an existing drive such as "c:". It is rewritten to "C:\"
             // to match the form of GetLogicalDrives entries. UNC paths have an empty first segment
             // and are rejected. A system without drives, whose volume separator is the directory
             // separator, has nothing to check here.
-            if (System.IO.Path.VolumeSeparatorChar != System.IO.Path.DirectorySeparatorChar && (fss[0].Length != 2 || (fss[0] = (fss[0].ToUpper() + "\\"))[1] != System.IO.Path.VolumeSeparatorChar || Array.Exists(Environment.GetLogicalDrives(), d => d == fss[0]) == false))
+            if (System.IO.Path.VolumeSeparatorChar != System.IO.Path.DirectorySeparatorChar && (segments[0].Length != 2 || (segments[0] = (segments[0].ToUpper() + "\\"))[1] != System.IO.Path.VolumeSeparatorChar || Array.Exists(Environment.GetLogicalDrives(), d => d == segments[0]) == false))
             {
-                this.Alert(string.Format("ドライブ名が正しくないか存在しません。{0}  {1}:", Environment.NewLine, fss[0][0]));
+                this.Alert(string.Format("ドライブ名が正しくないか存在しません。{0}  {1}:", Environment.NewLine, segments[0][0]));
                 e.Cancel = true;
                 return;
             }
@@ -1471,16 +1471,16 @@ namespace Jp.Valdafen.ImgCollector
                 idx = path.IndexOfAny(directoryErrors);
             }
 
-            if (idx < 0 && fss.Length > 1)
+            if (idx < 0 && segments.Length > 1)
             {
                 // Segments after the drive are checked for characters invalid in file names. idx
                 // is then turned into a position in the whole text by adding each earlier
                 // segment's length plus one separator.
-                if ((i = Array.FindIndex(fss, 1, f => (idx = f.IndexOfAny(invalidFileChars)) >= 0)) >= 0)
+                if ((i = Array.FindIndex(segments, 1, f => (idx = f.IndexOfAny(invalidFileChars)) >= 0)) >= 0)
                 {
                     while ((--i) >= 0)
                     {
-                        idx += fss[i].Length + 1;
+                        idx += segments[i].Length + 1;
                     }
                 }
             }
