@@ -20,8 +20,8 @@ namespace Jp.Valdafen.ImgCollector
 		internal const char Second = 's';
 		internal const char Millisec = 'f';
 
-		string _pf;
-		string _sf;
+		string _prefix;
+		string _suffix;
 
 		/// <summary>Initialize instance.</summary>
 		public FileNameMaker() : this(0, string.Empty, string.Empty) { }
@@ -37,10 +37,10 @@ namespace Jp.Valdafen.ImgCollector
 		/// <summary>ファイル名の通し番号より前の文字列を取得、設定します。</summary>
 		public string Prefix
 		{
-			get { return _pf; }
+			get { return _prefix; }
 			set
 			{
-				_pf = value;
+				_prefix = value;
 				// Clearing the cached format forces it to be rebuilt on the next GetFileName call.
 				this.Format = null;
 			}
@@ -49,10 +49,10 @@ namespace Jp.Valdafen.ImgCollector
 		/// <summary>ファイル名の通し番号以降の文字列を取得、設定します。</summary>
 		public string Suffix
 		{
-			get { return _sf; }
+			get { return _suffix; }
 			set
 			{
-				_sf = value;
+				_suffix = value;
 				this.Format = null;
 			}
 		}
@@ -197,9 +197,9 @@ namespace Jp.Valdafen.ImgCollector
  					this.Format = this.MakeFormat(this.Digit, true, true);
 				}
 
- 				string ex = System.IO.Path.GetExtension(originalFileName);
-				string on = System.IO.Path.GetFileNameWithoutExtension(originalFileName);
-				return string.Format(Format, fileNumber, ex, on, System.DateTime.Now);
+ 				string extension = System.IO.Path.GetExtension(originalFileName);
+				string originalName = System.IO.Path.GetFileNameWithoutExtension(originalFileName);
+				return string.Format(Format, fileNumber, extension, originalName, System.DateTime.Now);
 
 			} catch (Exception ex) {
 				throw new WebImageCollectorException("ファイル名作成中にエラーが発生しました。\r\n元ファイル名→" + originalFileName, ex);

@@ -11,7 +11,7 @@ namespace Jp.Valdafen.ImgCollector.Forms
 		const int WM_SYSCOMMAND = 0x0112;
 		const int SC_MOVE = 0xF010;
 
-		bool __druging;
+		bool __dragging;
 		int __mouseX, __mouseY;
 
 		private System.ComponentModel.IContainer components;
@@ -176,7 +176,7 @@ namespace Jp.Valdafen.ImgCollector.Forms
 			{
 				// The drag starts only on the left button. The press point is stored in the
 				// sender's client coordinates.
-				__druging = true;
+				__dragging = true;
 				__mouseX = e.X;
 				__mouseY = e.Y;
 
@@ -186,13 +186,13 @@ namespace Jp.Valdafen.ImgCollector.Forms
 
 		void MetroForm_MouseUp(object sender, MouseEventArgs e)
 		{
-			__druging = false;
+			__dragging = false;
 			Cursor = Cursors.Default;
 		}
 
 		void MetroForm_MouseMove(object sender, MouseEventArgs e)
 		{
-			if(__druging)
+			if(__dragging)
 			{
 				((Control)sender).MouseMove -= MetroForm_MouseMove;
 				Left += e.X - __mouseX;
@@ -205,7 +205,7 @@ namespace Jp.Valdafen.ImgCollector.Forms
 		{
 			// Leaving the control ends the drag, so a release outside it cannot leave dragging
 			// stuck on.
-			__druging = false;
+			__dragging = false;
 			Cursor = Cursors.Default;
 		}
 
