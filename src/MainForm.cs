@@ -622,7 +622,7 @@ namespace Jp.Valdafen.ImgCollector
             {
                 // FilenameExtension lists patterns such as "*.JPG;*.JPEG;*.JPE;*.JFIF". The first
                 // one, with "*" removed and lowercased, gives ".jpg".
-                String[] exts = e.Codec.FilenameExtension.Split(new char[] { UrlSeparator }, 2);
+                String[] exts = e.Codec.FilenameExtension.Split(new char[] { ';' }, 2);
 
                 if (0 < exts.Length)
                 {
