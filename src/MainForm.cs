@@ -1742,7 +1742,7 @@ namespace Jp.Valdafen.ImgCollector
             }
 
             // 削除で入力値が消えるので、退避して戻す。
-            String t = this.txtDestPath.Text;
+            String text = this.txtDestPath.Text;
             // FindStringExact ignores case, so entries that differ only in case count as the same.
             int indexOfCurrentItem = this.txtDestPath.FindStringExact(newPath);
             this.txtDestPath.BeginUpdate();
@@ -1765,7 +1765,7 @@ namespace Jp.Valdafen.ImgCollector
 
             this.txtDestPath.DataSource = null;
             this.txtDestPath.SelectedIndex = -1;
-            this.txtDestPath.Text = t;
+            this.txtDestPath.Text = text;
             this.txtDestPath.Items.Insert(0, newPath);
             this.txtDestPath.EndUpdate();
         }
@@ -1804,12 +1804,12 @@ namespace Jp.Valdafen.ImgCollector
                         {
                             this.txtDestPath.BeginUpdate();
                             int index = this.txtDestPath.SelectedIndex;
-                            String o = this.txtDestPath.Text;
+                            String text = this.txtDestPath.Text;
 
                             this.txtDestPath.DroppedDown = false;
                             this.txtDestPath.Items.RemoveAt(index);
 
-                            this.txtDestPath.Text = o;
+                            this.txtDestPath.Text = text;
 
                             this.txtDestPath.EndUpdate();
                         }
@@ -1833,7 +1833,7 @@ namespace Jp.Valdafen.ImgCollector
             // Only lowering the maximum trims the list; raising it keeps the current entries.
             if (userDefined < Settings.Default.MaxDestPathHistory)
             {
-                string t = this.txtDestPath.Text;
+                string text = this.txtDestPath.Text;
 
                 this.txtDestPath.BeginUpdate();
 
@@ -1842,7 +1842,7 @@ namespace Jp.Valdafen.ImgCollector
                     this.txtDestPath.Items.RemoveAt(this.txtDestPath.Items.Count - 1);
                 }
 
-                this.txtDestPath.Text = t;
+                this.txtDestPath.Text = text;
                 this.txtDestPath.EndUpdate();
             }
 
